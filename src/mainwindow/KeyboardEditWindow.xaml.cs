@@ -15,7 +15,6 @@ using DataObject = System.Windows.DataObject;
 using TextBox = System.Windows.Controls.TextBox;
 using Window = System.Windows.Window;
 using MessageBox = System.Windows.MessageBox;
-using MultiScreen.velvilix.connectstatus;
 using System.Text.RegularExpressions;
 using MultiScreen.velvilix.devicemanager.revertcontroll.keymap;
 

@@ -1,6 +1,5 @@
 using MultiScreen.velvilix.commonui;
 using MultiScreen.velvilix.commonutil;
-using MultiScreen.velvilix.mainwindow.model;
 using System.Windows;
 using System.Windows.Controls;
 

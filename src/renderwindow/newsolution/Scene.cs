@@ -1,7 +1,6 @@
 using GlmNet;
 using MultiScreen.Properties;
 using MultiScreen.velvilix.commonutil;
-using MultiScreen.velvilix.deviceinteraction;
 using OpenTK.Graphics.OpenGL;
 using System;
 using System.Diagnostics;
