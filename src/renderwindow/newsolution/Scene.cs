@@ -342,7 +342,7 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             params1 = via[0];
             int length = 0;
             string infoLog;
-            GL.GetProgramInfoLog(_handle, params1, out length, out infoLog);
+            infoLog = GL.GetProgramInfoLog(_handle);
             return infoLog;
         }
 
@@ -407,7 +407,7 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             GL.ShaderSource(shaderObject, shaderSource);
             GL.CompileShader(shaderObject);
             if (!GetCompileStatus(shaderObject)) {
-                throw new Exception($"Failed to compile shader with ID {shaderObject}.{GetInfoLog()}");
+                throw new Exception($"Failed to compile shader with ID {shaderObject}.{GetShaderInfoLog(shaderObject)}");
             }
             return shaderObject;
         }
@@ -419,7 +419,7 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             int length = via[0];
             string infoLog = "";
             int returnLength = 0;
-            GL.GetShaderInfoLog(shaderObject, length, out returnLength, out infoLog);
+            infoLog = GL.GetShaderInfoLog(shaderObject);
             return infoLog;
         }
         private int LoadShader(ShaderType type, byte[] shaderByte) {
