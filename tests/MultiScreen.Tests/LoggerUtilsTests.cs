@@ -8,12 +8,9 @@ namespace MultiScreen.Tests
 {
     public class LoggerUtilsTests
     {
-        private static void logInFreshDomain()
+        private static void startInFreshDomain()
         {
-            string tag = (string)AppDomain.CurrentDomain.GetData("tag");
-            LoggerUtils.Debug("debug " + tag);
-            LoggerUtils.Info("info " + tag);
-            LoggerUtils.Error("error " + tag);
+            LoggerUtils.Info("start");
         }
 
         private static string readShared(string path)
@@ -44,17 +41,20 @@ namespace MultiScreen.Tests
             File.SetCreationTime(oldCrash, DateTime.Now.AddDays(-3));
             File.SetLastWriteTime(oldCrash, DateTime.Now.AddDays(-3));
 
-            // The configuration and the cleanup run once per process domain, so a fresh one starts them.
+            // The configuration and the cleanup run once per process domain, so a fresh one starts
+            // them; it is unloaded before the lines are written, since only one domain holds the file.
             AppDomain domain = AppDomain.CreateDomain("logger", null, new AppDomainSetup { ApplicationBase = baseDir });
-            string tag = Guid.NewGuid().ToString("N");
-            domain.SetData("tag", tag);
-            domain.DoCallBack(logInFreshDomain);
+            domain.DoCallBack(startInFreshDomain);
             for (int i = 0; i < 100 && (File.Exists(old) || File.Exists(oldCrash)); i++)
             {
                 Thread.Sleep(100);
             }
-            string log = readShared(Path.Combine(logDir, DateTime.Now.ToString("yyyyMMdd") + "-mainui.log"));
             AppDomain.Unload(domain);
+            string tag = Guid.NewGuid().ToString("N");
+            LoggerUtils.Debug("debug " + tag);
+            LoggerUtils.Info("info " + tag);
+            LoggerUtils.Error("error " + tag);
+            string log = readShared(Path.Combine(logDir, DateTime.Now.ToString("yyyyMMdd") + "-mainui.log"));
 
             Assert.Contains("debug " + tag, log);
             Assert.Contains("info " + tag, log);
