@@ -341,9 +341,9 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             GL.GetProgram(_handle, GetProgramParameterName.InfoLogLength, via);
             params1 = via[0];
             int length = 0;
-            string infoLog;
-            infoLog = GL.GetProgramInfoLog(_handle);
-            return infoLog;
+            StringBuilder infoLog = new StringBuilder(params1);
+            GL.GetProgramInfoLog(_handle, params1, out length, infoLog);
+            return infoLog.ToString();
         }
 
         public Shader(byte[] vertexString, byte[] fragmentString) {
@@ -417,10 +417,10 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             int[] via = new int[1];
             GL.GetShader(shaderObject, ShaderParameter.InfoLogLength, via);
             int length = via[0];
-            string infoLog = "";
+            StringBuilder infoLog = new StringBuilder(length);
             int returnLength = 0;
-            infoLog = GL.GetShaderInfoLog(shaderObject);
-            return infoLog;
+            GL.GetShaderInfoLog(shaderObject, length, out returnLength, infoLog);
+            return infoLog.ToString();
         }
         private int LoadShader(ShaderType type, byte[] shaderByte) {
             var shader = GL.CreateShader(type);
