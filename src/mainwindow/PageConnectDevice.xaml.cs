@@ -34,6 +34,14 @@ namespace MultiScreen.velvilix.mainwindow
         }
 
         /// <summary>
+        /// A click on the other box selects its panel: 0 for WLAN, 1 for USB.
+        /// </summary>
+        private void cbx_connect_Checked(object sender, RoutedEventArgs e)
+        {
+            this.changeStyle(sender == cbx_wlan_connect ? 0 : 1);
+        }
+
+        /// <summary>
         /// The selected box is made unclickable so it cannot be unchecked, which keeps exactly one
         /// of the two panels, bound to IsChecked, on screen.
         /// </summary>
