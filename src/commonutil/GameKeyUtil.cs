@@ -191,7 +191,7 @@ internal class GameKeyUtil
                 result = AndroidKeycode.AKEYCODE_MINUS;
                 break;
             case System.Windows.Forms.Keys.Oemplus:
-                result = AndroidKeycode.AKEYCODE_PLUS;
+                result = AndroidKeycode.AKEYCODE_EQUALS;
                 break;
             case System.Windows.Forms.Keys.OemOpenBrackets:
                 result = AndroidKeycode.AKEYCODE_LEFT_BRACKET;
@@ -359,8 +359,9 @@ internal class GameKeyUtil
         var extendedMetaState = 0;
 
         // Caps Lock is read from the live keyboard state when this runs, not from the event, and
-        // counts as Shift. Shift with Caps Lock on still sets only 0x01.
-        if (keys.Shift || System.Windows.Forms.Control.IsKeyLocked(System.Windows.Forms.Keys.CapsLock))
+        // counts as Shift on letters alone. Shift with Caps Lock on sends a letter without 0x01.
+        if (keys.Shift != (keys.Key >= System.Windows.Forms.Keys.A && keys.Key <= System.Windows.Forms.Keys.Z
+                && System.Windows.Forms.Control.IsKeyLocked(System.Windows.Forms.Keys.CapsLock)))
         {
             extendedMetaState |= 0x01;
         }

@@ -188,7 +188,7 @@ internal class KeyCodeUtils
                 result = AndroidKeycode.AKEYCODE_MINUS;
                 break;
             case System.Windows.Forms.Keys.Oemplus:
-                result = AndroidKeycode.AKEYCODE_PLUS;
+                result = AndroidKeycode.AKEYCODE_EQUALS;
                 break;
             case System.Windows.Forms.Keys.OemOpenBrackets:
                 result = AndroidKeycode.AKEYCODE_LEFT_BRACKET;
@@ -260,9 +260,10 @@ internal class KeyCodeUtils
     {
         var extendedMetaState = 0;
 
-        // Caps Lock is sampled from the current keyboard state at call time and treated as Shift.
-        // With both active, the bit is still just 0x01.
-        if (keys.Shift || System.Windows.Forms.Control.IsKeyLocked(System.Windows.Forms.Keys.CapsLock))
+        // Caps Lock is sampled from the current keyboard state at call time and acts as Shift on
+        // letters alone. With both active, a letter is sent without the bit.
+        if (keys.Shift != (keys.Key >= System.Windows.Forms.Keys.A && keys.Key <= System.Windows.Forms.Keys.Z
+                && System.Windows.Forms.Control.IsKeyLocked(System.Windows.Forms.Keys.CapsLock)))
         {
             extendedMetaState |= 0x01;
         }

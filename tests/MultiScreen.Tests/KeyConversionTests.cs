@@ -18,6 +18,9 @@ namespace MultiScreen.Tests
             Assert.Equal(AndroidKeycode.AKEYCODE_A, GameKeyUtil.ConvertKeyCode(key(Keys.A)));
             Assert.Equal(AndroidKeycode.AKEYCODE_7, GameKeyUtil.ConvertKeyCode(key(Keys.D7)));
             Assert.Equal(AndroidKeycode.AKEYCODE_SLASH, GameKeyUtil.ConvertKeyCode(key(Keys.OemQuestion)));
+            // The equals key sends '=', and Shift turns it into '+' on the phone.
+            Assert.Equal(AndroidKeycode.AKEYCODE_EQUALS, GameKeyUtil.ConvertKeyCode(key(Keys.Oemplus)));
+            Assert.Equal(AndroidKeycode.AKEYCODE_EQUALS, KeyCodeUtils.convertKeyCode(key(Keys.Oemplus)));
             Assert.Equal(AndroidKeycode.AKEYCODE_DEL, GameKeyUtil.ConvertKeyCode(key(Keys.Back)));
             Assert.Equal(AndroidKeycode.AKEYCODE_UNKNOWN, GameKeyUtil.ConvertKeyCode(key(Keys.F5)));
         }
