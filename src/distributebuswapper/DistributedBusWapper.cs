@@ -68,11 +68,10 @@ namespace MultiScreen.velvilix.distributebuswapper
         public static extern IntPtr GetProcAddress(IntPtr handle, String funcname);
 
         /// <summary>
-        /// Takes the module handle as int, so on 64-bit processes only the low 32 bits reach
-        /// FreeLibrary.
+        /// Takes the whole module handle, so 64-bit handles reach FreeLibrary intact.
         /// </summary>
         [DllImport("Kernel32", SetLastError = true)]
-        private static extern int FreeLibrary(int handle);
+        private static extern int FreeLibrary(IntPtr handle);
         /// <summary>
         /// 获取dll函数
         /// </summary>
@@ -118,17 +117,18 @@ namespace MultiScreen.velvilix.distributebuswapper
             // either "not found" or "load failed".
             if (System.IO.File.Exists(lpFileName))
             {
-                // Loaded with DONT_RESOLVE_DLL_REFERENCES, so dependent DLLs are not loaded and
-                // DllMain is not run.
-                IntPtr r = LoadLibraryEx(lpFileName, IntPtr.Zero, LoadLibraryFlags.DONT_RESOLVE_DLL_REFERENCES);
+                // Loaded with no flags, so dependent DLLs are loaded and DllMain runs before any
+                // export is called.
+                IntPtr r = LoadLibraryEx(lpFileName, IntPtr.Zero, 0);
 
-                // The last error is not cleared before the call, so a nonzero value left by an
-                // earlier call also turns a successful load into IntPtr.Zero.
-                uint err = GetLastError();
+                // The marshaller saves this call's own error code, and only a null handle counts
+                // as a failed load, so an error left by an earlier call does not turn a success
+                // into IntPtr.Zero.
+                int err = Marshal.GetLastWin32Error();
                 // Logs the handle and error code on every load attempt, whether it succeeds or
                 // fails.
                 velvilix.commonutil.LoggerUtils.Info($"LoadSDK Result:{r}, ErrorCode: {err}");
-                if (err != 0)
+                if (r == IntPtr.Zero)
                     return IntPtr.Zero;
                 return r;
             }
@@ -143,15 +143,14 @@ namespace MultiScreen.velvilix.distributebuswapper
         /// </summary>
         /// <param name="handle"></param>
         /// <returns></returns>
-        public static int ReleaseSDK(int handle)
+        public static int ReleaseSDK(IntPtr handle)
         {
             // Returns 0 once FreeLibrary has been called, whatever it returned, and -1 for a
-            // non-positive handle or an exception.
+            // null handle or an exception.
             try
             {
-                // A handle whose int value is zero or negative, including any that wrapped past
-                // int.MaxValue, is skipped and reported as -1.
-                if (handle > 0)
+                // A null handle is skipped and reported as -1.
+                if (handle != IntPtr.Zero)
                 {
                     velvilix.commonutil.LoggerUtils.Info($"FreeLibrary handle：{handle}");
                     // The FreeLibrary result is logged only, so a failed free still returns 0 to

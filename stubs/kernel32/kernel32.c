@@ -1,7 +1,7 @@
 /* Stand-in for the four Kernel32 loader calls DistributedBusWapper makes (LoadLibraryEx,
  * GetLastError, GetProcAddress, FreeLibrary), which Mono on Linux lacks. Built by
  * MultiScreen.csproj into libKernel32.so beside the assemblies; the work is done by dlopen,
- * dlsym and dlclose. */
+ * dlsym and dlclose. As in Win32, only a failure sets the last error; a success leaves it. */
 #include <dlfcn.h>
 #include <stddef.h>
 #include <stdint.h>
@@ -12,7 +12,7 @@
 
 static __thread uint32_t mLastError;
 
-/* Handles this library opened, so FreeLibrary can match the low 32 bits it gets. */
+/* Handles this library opened, so FreeLibrary closes no other pointer. */
 static void *mHandles[256];
 
 /* The flags are Windows-only and ignored. */
@@ -32,7 +32,6 @@ void *LoadLibraryEx(const char *fileName, void *reserved, uint32_t flags)
             break;
         }
     }
-    mLastError = 0;
     return handle;
 }
 
@@ -44,22 +43,23 @@ uint32_t GetLastError(void)
 void *GetProcAddress(void *handle, const char *name)
 {
     void *address = dlsym(handle, name);
-    mLastError = address == NULL ? ERROR_PROC_NOT_FOUND : 0;
+    if (address == NULL)
+    {
+        mLastError = ERROR_PROC_NOT_FOUND;
+    }
     return address;
 }
 
-/* Takes a handle's low 32 bits, as ReleaseSDK passes it; returns non-zero once closed. */
-int FreeLibrary(int32_t handle)
+/* Returns non-zero once closed. */
+int FreeLibrary(void *handle)
 {
     for (int i = 0; i < 256; i++)
     {
-        if (mHandles[i] != NULL && (uint32_t)(uintptr_t)mHandles[i] == (uint32_t)handle)
+        if (mHandles[i] != NULL && mHandles[i] == handle)
         {
-            void *loaded = mHandles[i];
             mHandles[i] = NULL;
-            if (dlclose(loaded) == 0)
+            if (dlclose(handle) == 0)
             {
-                mLastError = 0;
                 return 1;
             }
             break;

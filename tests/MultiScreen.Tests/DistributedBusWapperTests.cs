@@ -28,9 +28,14 @@ namespace MultiScreen.Tests
             var cos = (Cos)DistributedBusWapper.GetFunctionAddress(handle, "cos", typeof(Cos));
             Assert.Equal(1.0, cos(0.0));
 
-            // ReleaseSDK gets the handle's low 32 bits and frees only when they read as positive.
-            var low = unchecked((int)handle.ToInt64());
-            Assert.Equal(low > 0 ? 0 : -1, DistributedBusWapper.ReleaseSDK(low));
+            Assert.Equal(0, DistributedBusWapper.ReleaseSDK(handle));
+
+            // A library that nothing else holds leaves the process once its whole handle is freed.
+            string brokenLocale = Path.Combine(Path.GetDirectoryName(libm()), "libBrokenLocale.so.1");
+            var other = DistributedBusWapper.LoadSDK(brokenLocale);
+            Assert.Contains(File.ReadLines("/proc/self/maps"), l => l.EndsWith("/libBrokenLocale.so.1"));
+            Assert.Equal(0, DistributedBusWapper.ReleaseSDK(other));
+            Assert.DoesNotContain(File.ReadLines("/proc/self/maps"), l => l.EndsWith("/libBrokenLocale.so.1"));
         }
 
         [Fact]
@@ -47,11 +52,13 @@ namespace MultiScreen.Tests
                 File.Delete(notLibrary);
             }
 
+            // The failed load above left its error behind; this load still succeeds.
             var handle = DistributedBusWapper.LoadSDK(libm());
+            Assert.NotEqual(IntPtr.Zero, handle);
             Assert.Null(DistributedBusWapper.GetFunctionAddress(handle, "no_such_export", typeof(Cos)));
-            DistributedBusWapper.ReleaseSDK(unchecked((int)handle.ToInt64()));
+            DistributedBusWapper.ReleaseSDK(handle);
 
-            Assert.Equal(-1, DistributedBusWapper.ReleaseSDK(0));
+            Assert.Equal(-1, DistributedBusWapper.ReleaseSDK(IntPtr.Zero));
         }
     }
 }
