@@ -131,10 +131,11 @@ namespace MultiScreen.velvilix.mainwindow
                     if (result == true)
                     {
                         //保存
-                        save();
+                        // A refused save keeps the layout open in edit mode with its changes.
+                        if (!save()) return;
                     }
 
-                    // exitEdit runs whether or not the user chose to save.
+                    // exitEdit runs after a save, or when the user chose not to save.
                     mPageNFrame.exitEdit();
                 }
                 else 
@@ -205,7 +206,10 @@ namespace MultiScreen.velvilix.mainwindow
             return false;
         }
 
-        private void save()
+        /// <summary>
+        /// Returns false when the name is empty or taken and nothing was written.
+        /// </summary>
+        private bool save()
         {
             string newName = this.tb_keyboard.Text;
 
@@ -214,7 +218,7 @@ namespace MultiScreen.velvilix.mainwindow
             if (string.Equals(mKeyMap.getScriptName(), newName))
             {
                 save(newName);
-                return;
+                return true;
             }
 
             if (string.IsNullOrEmpty(newName))
@@ -223,7 +227,7 @@ namespace MultiScreen.velvilix.mainwindow
                 mAlertResultDialog.setAlertResultDialogType(AlertResultDialog.Type.TYPE_NOTIRY);
                 mAlertResultDialog.changeNoticeDescription(ResourceCluture.GetString("keyboard_save_not_name"));
                 mAlertResultDialog.ShowDialog();
-                return;
+                return false;
             }
 
             //存储到这个包名下
@@ -242,11 +246,12 @@ namespace MultiScreen.velvilix.mainwindow
                     mAlertResultDialog.changeNoticeDescription(ResourceCluture.GetString("keyboard_save_rename"));
                     mAlertResultDialog.ShowDialog();
                     LoggerUtils.Info("save as error, repeat name:"+path);
-                    return;
+                    return false;
                 }
             }
             
             save(newName);
+            return true;
         }
 
         private void save(string newName)
@@ -380,8 +385,7 @@ namespace MultiScreen.velvilix.mainwindow
         //映射
         private async void btn_package_map_Click(object sender, RoutedEventArgs e)
         {
-            // The key limit is 50. This button counts key frames, while btn_add_key_Click counts
-            // every child of root_panel, so the two limits can differ.
+            // The key limit is 50 key frames, counted the same way as in btn_add_key_Click.
             if (mPageNFrame.getKeyFrameCount() >= 50)
             {
                 createAlertResultDialog();
@@ -406,9 +410,9 @@ namespace MultiScreen.velvilix.mainwindow
         private async void btn_add_key_Click(object sender, RoutedEventArgs e)
         {
             createAlertResultDialog();
-            if (this.mPageNFrame.root_panel.Children.Count >= 50) //  max counts
+            if (this.mPageNFrame.getKeyFrameCount() >= 50) //  max counts
             {
-                mAlertResultDialog.setAlertResultDialogType(AlertResultDialog.Type.TYPE_CHOOSE);
+                mAlertResultDialog.setAlertResultDialogType(AlertResultDialog.Type.TYPE_NOTIRY);
                 mAlertResultDialog.changeNoticeDescription(ResourceCluture.GetString("keyboard_add_to_max_keycount"));
                 mAlertResultDialog.ShowDialog();
                 return;
