@@ -261,8 +261,9 @@ internal class GameKeyUtil
     /// </summary>
     public static string GetVersion()
     {
-        var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
-        foreach (var os in searcher.Get())
+        using var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
+        using var results = searcher.Get();
+        foreach (var os in results)
         {
             return os["Caption"].ToString();
         }
@@ -276,23 +277,26 @@ internal class GameKeyUtil
     /// </summary>
     public static void GetDevice()
     {
-        var cpuSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
-        foreach (ManagementObject cpu in cpuSearcher.Get())
+        using var cpuSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
+        using var cpus = cpuSearcher.Get();
+        foreach (ManagementObject cpu in cpus)
         {
             Console.WriteLine("CPU Model: " + cpu["Name"]?.ToString());
         }
 
 
-        var gpuSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_VideoController");
-        foreach (ManagementObject gpu in gpuSearcher.Get())
+        using var gpuSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_VideoController");
+        using var gpus = gpuSearcher.Get();
+        foreach (ManagementObject gpu in gpus)
         {
             Console.WriteLine("GPU Model: " + gpu["Name"]?.ToString());
         }
 
 
-        var memorySearcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory");
+        using var memorySearcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory");
         var totalMemory = 0L;
-        foreach (ManagementObject memory in memorySearcher.Get())
+        using var memories = memorySearcher.Get();
+        foreach (ManagementObject memory in memories)
         {
             // Sums every memory module. A missing Capacity converts to 0 and adds nothing.
             totalMemory += Convert.ToInt64(memory["Capacity"]);
@@ -303,8 +307,9 @@ internal class GameKeyUtil
         Console.WriteLine("Total RAM: " + totalMemory / 1024 / 1024 + " MB");
 
 
-        var diskSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive");
-        foreach (ManagementObject disk in diskSearcher.Get())
+        using var diskSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive");
+        using var disks = diskSearcher.Get();
+        foreach (ManagementObject disk in disks)
         {
             // A missing Size prints as an empty value followed by " bytes".
             Console.WriteLine("Disk Size: " + disk["Size"]?.ToString() + " bytes");

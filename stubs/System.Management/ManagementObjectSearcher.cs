@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string mClassName;
 
@@ -80,6 +80,11 @@ namespace System.Management
                 .Select(l => l.Split(new[] { ':' }, 2))
                 .Where(p => p.Length == 2 && p[0].Trim() == key)
                 .Select(p => p[1].Trim());
+        }
+
+        // Holds nothing that needs releasing.
+        public void Dispose()
+        {
         }
     }
 }
