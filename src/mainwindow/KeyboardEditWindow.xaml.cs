@@ -349,10 +349,9 @@ namespace MultiScreen.velvilix.mainwindow
 
                 foreach (string path in fileList ?? new string[0])
                 {
-                    // Save-as compares names without the extension, but save() compares whole file
-                    // names. A name typed the same way can therefore pass one check and fail the
-                    // other.
-                    if (string.Equals(Path.GetFileNameWithoutExtension(path), name))
+                    // Layout files are named exactly after their layouts, so whole file names are
+                    // compared, as in save(); a dotted name such as "v1.2" is caught too.
+                    if (string.Equals(Path.GetFileName(path), name))
                     {
                         createAlertResultDialog();
                         mAlertResultDialog.setAlertResultDialogType(AlertResultDialog.Type.TYPE_NOTIRY);
