@@ -89,8 +89,8 @@ namespace MultiScreen.velvilix.commonutil
                 {
                     doc.LoadXml(cfgfile);
                 }
-                XmlNode rootNode2 = doc.SelectSingleNode("log4net");
-                if (rootNode2 != null && rootNode2.Attributes != null && rootNode2.Attributes.Count > 0)
+                XmlNode rootNode = doc.SelectSingleNode("log4net");
+                if (rootNode != null && rootNode.Attributes != null && rootNode.Attributes.Count > 0)
                 {
                     // Retention rises from 7 to 10 days when the log4net root element has any
                     // attribute. The static field keeps that value afterward.
@@ -102,8 +102,7 @@ namespace MultiScreen.velvilix.commonutil
                     return;
                 }
                 DateTime currentDate = DateTime.Now;
-                IAppender[] array = appenders;
-                foreach (var item in array)
+                foreach (var item in appenders)
                 {
                     if (!(item is RollingFileAppender))
                     {
@@ -114,8 +113,7 @@ namespace MultiScreen.velvilix.commonutil
                     string[] files = Directory.GetFiles(logDirectory, "*.log.*");
                     string mainuiPrefix = "yyyyMMdd-mainui.log";
                     string distributePrefix = "yyyyMMdd-distributebusiness.log";
-                    string[] array2 = files;
-                    foreach (var filePath in array2)
+                    foreach (var filePath in files)
                     {
                         string fileName = Path.GetFileName(filePath);
                         // Names shorter than 19 characters are skipped, which also keeps
@@ -134,20 +132,20 @@ namespace MultiScreen.velvilix.commonutil
                         }
                     }
                     string[] directories = Directory.GetDirectories(logDirectory);
-                    foreach (object obj in directories)
+                    foreach (string directory in directories)
                     {
                         // Only a subfolder named exactly "crash" is cleaned. Its files are deleted
                         // by creation time after 2 days, and nested folders are left alone.
-                        if (Path.GetFileName(obj.ToString()).Equals("crash"))
+                        if (Path.GetFileName(directory).Equals("crash"))
                         {
-                            Debug("Delete directs direct:" + Path.GetFileName(obj.ToString()));
-                            string[] fileName = Directory.GetFiles(obj.ToString());
-                            foreach (string fileName2 in fileName)
+                            Debug("Delete directs direct:" + Path.GetFileName(directory));
+                            string[] crashFiles = Directory.GetFiles(directory);
+                            foreach (string crashFile in crashFiles)
                             {
-                                DateTime fileDate = File.GetCreationTime(fileName2);
+                                DateTime fileDate = File.GetCreationTime(crashFile);
                                 if ((currentDate - fileDate).Days >= crash_outdate_days)
                                 {
-                                    File.Delete(fileName2);
+                                    File.Delete(crashFile);
                                 }
                             }
                         }
