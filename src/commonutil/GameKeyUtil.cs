@@ -66,9 +66,9 @@ internal class GameKeyUtil
                 break;
         }
 
-        // A nonzero result means the first switch matched, so those keys are sent even with Alt
-        // down.
-        if (result != 0) return result;
+        // Any result but AKEYCODE_UNKNOWN means the first switch matched, so those keys are sent
+        // even with Alt down.
+        if (result != AndroidKeycode.AKEYCODE_UNKNOWN) return result;
         // With Alt held, a character key such as Alt+A yields AKEYCODE_UNKNOWN rather than
         // AKEYCODE_A.
         if (keys.Alt) return result;
@@ -323,9 +323,9 @@ internal class GameKeyUtil
     public static void GetFileType(string dir)
     {
         var fileTypeStats = new Dictionary<string, (int count, long size)>();
-        var directoriesToCheck = Directory.GetFiles(dir);
+        var files = Directory.GetFiles(dir);
 
-        foreach (var file in directoriesToCheck)
+        foreach (var file in files)
         {
             // Lowercasing merges extensions that differ only in case. Files with no extension
             // share one entry.
@@ -361,28 +361,28 @@ internal class GameKeyUtil
     /// </summary>
     public static AndroidMetastate ConvertMetastate(ZEvent keys)
     {
-        var extendedMetaState = 0;
+        var extendedMetaState = AndroidMetastate.AMETA_NONE;
 
         // Caps Lock is read from the live keyboard state when this runs, not from the event, and
         // counts as Shift on letters alone. Shift with Caps Lock on sends a letter without 0x01.
         if (keys.Shift != (keys.Key >= System.Windows.Forms.Keys.A && keys.Key <= System.Windows.Forms.Keys.Z
                 && System.Windows.Forms.Control.IsKeyLocked(System.Windows.Forms.Keys.CapsLock)))
         {
-            extendedMetaState |= 0x01;
+            extendedMetaState |= AndroidMetastate.AMETA_SHIFT_ON;
         }
 
         if (keys.Control)
         {
-            extendedMetaState |= 0x1000;
+            extendedMetaState |= AndroidMetastate.AMETA_CTRL_ON;
         }
 
         if (keys.Alt)
         {
-            extendedMetaState |= 0x02;
+            extendedMetaState |= AndroidMetastate.AMETA_ALT_ON;
         }
 
-        // Combined bits are cast directly, so the result need not equal a single named
+        // OR-ing the members keeps combinations, so the result need not equal a single named
         // AndroidMetastate member.
-        return (AndroidMetastate)extendedMetaState;
+        return extendedMetaState;
     }
 }

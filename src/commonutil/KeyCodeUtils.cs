@@ -64,9 +64,9 @@ internal class KeyCodeUtils
                 break;
         }
 
-        // A nonzero result means the first switch found a match, and that key is returned before
-        // Alt is considered.
-        if (result != 0) return result;
+        // Any result but AKEYCODE_UNKNOWN means the first switch found a match, and that key is
+        // returned before Alt is considered.
+        if (result != AndroidKeycode.AKEYCODE_UNKNOWN) return result;
         // Alt plus a letter, digit, space or punctuation key yields AKEYCODE_UNKNOWN.
         if (keys.Alt) return result;
         // Case labels are bare key values. Shift and Caps Lock change the meta state from
@@ -258,27 +258,27 @@ internal class KeyCodeUtils
     /// </summary>
     public static AndroidMetastate convertMetastate(ZEvent keys)
     {
-        var extendedMetaState = 0;
+        var extendedMetaState = AndroidMetastate.AMETA_NONE;
 
         // Caps Lock is sampled from the current keyboard state at call time and acts as Shift on
         // letters alone. With both active, a letter is sent without the bit.
         if (keys.Shift != (keys.Key >= System.Windows.Forms.Keys.A && keys.Key <= System.Windows.Forms.Keys.Z
                 && System.Windows.Forms.Control.IsKeyLocked(System.Windows.Forms.Keys.CapsLock)))
         {
-            extendedMetaState |= 0x01;
+            extendedMetaState |= AndroidMetastate.AMETA_SHIFT_ON;
         }
 
         if (keys.Control)
         {
-            extendedMetaState |= 0x1000;
+            extendedMetaState |= AndroidMetastate.AMETA_CTRL_ON;
         }
 
         if (keys.Alt)
         {
-            extendedMetaState |= 0x02;
+            extendedMetaState |= AndroidMetastate.AMETA_ALT_ON;
         }
 
-        // The cast keeps any combination of bits, whether or not AndroidMetastate names it.
-        return (AndroidMetastate)extendedMetaState;
+        // OR-ing the members keeps any combination, whether or not AndroidMetastate names it.
+        return extendedMetaState;
     }
 }
