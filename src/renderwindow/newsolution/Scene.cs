@@ -150,12 +150,12 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
         /// On the first call the names are still 0, and GL ignores deleting texture 0.
         /// </summary>
         private void deInitTextures() {
-            uint[] textures = new uint[] { TextureY };
-            GL.DeleteTextures(1, textures);
-            uint[] textures1 = new uint[] { TextureU };
-            GL.DeleteTextures(1, textures1);
-            uint[] textures2 = new uint[] { TextureV };
-            GL.DeleteTextures(1, textures2);
+            uint[] texturesY = new uint[] { TextureY };
+            GL.DeleteTextures(1, texturesY);
+            uint[] texturesU = new uint[] { TextureU };
+            GL.DeleteTextures(1, texturesU);
+            uint[] texturesV = new uint[] { TextureV };
+            GL.DeleteTextures(1, texturesV);
             m_textureInited = false;
         }
 
@@ -177,15 +177,15 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             if ((IntPtr)pixels == IntPtr.Zero) {
                 return;
             }
-            int m_videoWidth = textureType != 0 ? (int)(mFrameSize.Width / 2) : (int)mFrameSize.Width;
-            int m_videoHeight = textureType != 0 ? (int)(mFrameSize.Height / 2) : (int)mFrameSize.Height;
+            int videoWidth = textureType != 0 ? (int)(mFrameSize.Width / 2) : (int)mFrameSize.Width;
+            int videoHeight = textureType != 0 ? (int)(mFrameSize.Height / 2) : (int)mFrameSize.Height;
 
             GL.BindTexture(TextureTarget.Texture2D, texture);
             // The row length counts pixels, which equals the decoder's byte linesize because each
             // pixel is one byte, so row padding is skipped. This pixel-store state stays set for
             // later uploads.
             GL.PixelStore(PixelStoreParameter.UnpackRowLength, stride);
-            GL.TexSubImage2D(TextureTarget.Texture2D, 0, 0, 0, m_videoWidth, m_videoHeight,
+            GL.TexSubImage2D(TextureTarget.Texture2D, 0, 0, 0, videoWidth, videoHeight,
                 OpenTK.Graphics.OpenGL.PixelFormat.Red, PixelType.UnsignedByte, (IntPtr)pixels);
         }
 
@@ -199,19 +199,19 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             float hueValue = SettingConfig.getHueAdjustValue();
             // This is a quaternion rotation about the grey axis (1,1,1)/√3 by hueValue degrees.
             // cosw is cos(θ/2), and sinw is sin(θ/2)·0.57735, which is sin(θ/2)/√3.
-            float max = 1f, cosw = (float)Math.Cos((float)(hueValue / 180) * 0.5f * (float)Utils.M_PI);
+            float max = 1f, cosw = (float)Math.Cos(hueValue / 180 * 0.5f * (float)Utils.M_PI);
             float sinw = 0.57735f * (float)Math.Sin((float)(hueValue / 180 * 0.5 * Utils.M_PI));
 
             var axis = new Vector3(sinw, sinw, sinw);
-            Vector3 tmpVector3 = axis * axis;
-            Vector3 tmpVector3_2 = axis * axis;
-            Vector3 tmpVector3_3 = axis * cosw;
-            tmpVector3_2 *= 2;
+            Vector3 axisSquared = axis * axis;
+            Vector3 axisSquaredTwice = axis * axis;
+            Vector3 axisCos = axis * cosw;
+            axisSquaredTwice *= 2;
             // The diagonal is 1 − 4·sinw² and the off-diagonals are 2(sinw² ± sinw·cosw). At hue
             // 0, sinw = 0, so the matrix is the identity.
-            Vector3 sumVector = new Vector3(0.5f, 0.5f, 0.5f) - tmpVector3_2;
-            Vector3 tmpSumVector = tmpVector3 + tmpVector3_3;
-            Vector3 tmpSubVector = tmpVector3 - tmpVector3_3;
+            Vector3 sumVector = new Vector3(0.5f, 0.5f, 0.5f) - axisSquaredTwice;
+            Vector3 tmpSumVector = axisSquared + axisCos;
+            Vector3 tmpSubVector = axisSquared - axisCos;
 
             mat4 matrix = new mat4(new vec4(sumVector.X * 2, tmpSubVector.Z * 2, tmpSumVector.Y * 2, 0.0f),   //此处必须反，RGB颠倒了
                 new vec4(tmpSumVector.Z * 2, sumVector.Y * 2, tmpSubVector.X * 2, 0.0f),
@@ -237,7 +237,7 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
             // gives 0.95, and 1 gives about 3.083.
             float saturation = (float)(Utils.currentPackageSaturation(mCurPackageName, (int)mFrameSize.Width, (int)mFrameSize.Height) - 0.35);
             saturation = saturation < 0 ? ((3.0f * saturation) + 2) : ((saturation * 5f / 3f) + 2);
-            _Shader?.SetUniform("saturation", (float)saturation);
+            _Shader?.SetUniform("saturation", saturation);
 
             float brightness = Utils.currentPackageBrightness(mCurPackageName);
             _Shader?.SetUniform("brightness", brightness);
@@ -317,51 +317,50 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
         /// source.
         /// </summary>
         public Shader(string vertexString, string fragmentString, bool isPath) {
-            int VertexShader = LoadShader(ShaderType.VertexShader, vertexString, isPath);
-            int FragmentShader = LoadShader(ShaderType.FragmentShader, fragmentString, isPath);
+            int vertexShader = LoadShader(ShaderType.VertexShader, vertexString, isPath);
+            int fragmentShader = LoadShader(ShaderType.FragmentShader, fragmentString, isPath);
             _handle = GL.CreateProgram();
-            GL.AttachShader(_handle, VertexShader);
-            GL.AttachShader(_handle, FragmentShader);
+            GL.AttachShader(_handle, vertexShader);
+            GL.AttachShader(_handle, fragmentShader);
             GL.LinkProgram(_handle);
-            int[] params1 = new int[1];
-            GL.GetProgram(_handle, GetProgramParameterName.LinkStatus, params1);
-            if (params1[0] == 0) {
+            int[] linkStatus = new int[1];
+            GL.GetProgram(_handle, GetProgramParameterName.LinkStatus, linkStatus);
+            if (linkStatus[0] == 0) {
                 throw new Exception($"Program failed to link with error: {GetInfoLog()}");
             }
-            GL.DetachShader(_handle, VertexShader);
-            GL.DetachShader(_handle, FragmentShader);
-            GL.DeleteShader(VertexShader);
-            GL.DeleteShader(FragmentShader);
+            GL.DetachShader(_handle, vertexShader);
+            GL.DetachShader(_handle, fragmentShader);
+            GL.DeleteShader(vertexShader);
+            GL.DeleteShader(fragmentShader);
         }
 
         public string GetInfoLog() {
             //获取信息日志长度包括空值终止字符
-            int params1 = 0;
-            int[] via = new int[1];
-            GL.GetProgram(_handle, GetProgramParameterName.InfoLogLength, via);
-            params1 = via[0];
+            int[] logLengths = new int[1];
+            GL.GetProgram(_handle, GetProgramParameterName.InfoLogLength, logLengths);
+            int logLength = logLengths[0];
             int length = 0;
-            StringBuilder infoLog = new StringBuilder(params1);
-            GL.GetProgramInfoLog(_handle, params1, out length, infoLog);
+            StringBuilder infoLog = new StringBuilder(logLength);
+            GL.GetProgramInfoLog(_handle, logLength, out length, infoLog);
             return infoLog.ToString();
         }
 
         public Shader(byte[] vertexString, byte[] fragmentString) {
-            int VertexShader = LoadShader(ShaderType.VertexShader, vertexString);
-            int FragmentShader = LoadShader(ShaderType.FragmentShader, fragmentString);
+            int vertexShader = LoadShader(ShaderType.VertexShader, vertexString);
+            int fragmentShader = LoadShader(ShaderType.FragmentShader, fragmentString);
             _handle = GL.CreateProgram();
-            GL.AttachShader(_handle, VertexShader);
-            GL.AttachShader(_handle, FragmentShader);
+            GL.AttachShader(_handle, vertexShader);
+            GL.AttachShader(_handle, fragmentShader);
             GL.LinkProgram(_handle);
-            int[] params1 = new int[1];
-            GL.GetProgram(_handle, GetProgramParameterName.LinkStatus, params1);
-            if (params1[0] == 0) {
+            int[] linkStatus = new int[1];
+            GL.GetProgram(_handle, GetProgramParameterName.LinkStatus, linkStatus);
+            if (linkStatus[0] == 0) {
                 throw new Exception($"Program failed to link with error: {GetInfoLog()}");
             }
-            GL.DetachShader(_handle, VertexShader);
-            GL.DetachShader(_handle, FragmentShader);
-            GL.DeleteShader(VertexShader);
-            GL.DeleteShader(FragmentShader);
+            GL.DetachShader(_handle, vertexShader);
+            GL.DetachShader(_handle, fragmentShader);
+            GL.DeleteShader(vertexShader);
+            GL.DeleteShader(fragmentShader);
         }
 
         public void Use() {
@@ -414,9 +413,9 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
 
         public string GetShaderInfoLog(int shaderObject) {
             //获取信息日志长度包括空值终止字符
-            int[] via = new int[1];
-            GL.GetShader(shaderObject, ShaderParameter.InfoLogLength, via);
-            int length = via[0];
+            int[] logLengths = new int[1];
+            GL.GetShader(shaderObject, ShaderParameter.InfoLogLength, logLengths);
+            int length = logLengths[0];
             StringBuilder infoLog = new StringBuilder(length);
             int returnLength = 0;
             GL.GetShaderInfoLog(shaderObject, length, out returnLength, infoLog);
@@ -451,9 +450,9 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
         /// captured later, when VertexAttributePointer runs.
         /// </summary>
         public VertexArrayObject(BufferObject<TVertexType> vbo, BufferObject<TIndexType> ebo) {
-            uint[] params1 = new uint[1];
-            GL.GenVertexArrays(1, params1);
-            _handle = params1[0];
+            uint[] handles = new uint[1];
+            GL.GenVertexArrays(1, handles);
+            _handle = handles[0];
             Bind();
             vbo.Bind();
             ebo.Bind();
@@ -475,8 +474,8 @@ namespace MultiScreen.velvilix.renderwindow.newsolution {
         }
 
         public void Dispose() {
-            uint[] params1 = new uint[] { _handle };
-            GL.DeleteVertexArrays(1, params1);
+            uint[] handles = new uint[] { _handle };
+            GL.DeleteVertexArrays(1, handles);
         }
     }
 }
