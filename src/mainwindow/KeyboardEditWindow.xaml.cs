@@ -61,23 +61,22 @@ namespace MultiScreen.velvilix.mainwindow
             }
             
             int alphaValue = 70; //按键视图透明度
-            int mourseSensitivityValue = 70; //鼠标灵敏度
-            initTrackNum(ref alphaValue, ref mourseSensitivityValue);
-            initViewShowForTrack(alphaValue, mourseSensitivityValue);
+            int mouseSensitivityValue = 70; //鼠标灵敏度
+            initTrackNum(ref alphaValue, ref mouseSensitivityValue);
+            initViewShowForTrack(alphaValue, mouseSensitivityValue);
         }
 
         /// <summary>
         /// 获取所有文萍数值
         /// </summary>
-        /// <param name="num1"></param>
-        /// <param name="num2"></param>
-        private void initTrackNum(ref int num1, ref int num2){
-            num1 = mKeyMap.gettrack_key_alphaValue();
-            num2 = mKeyMap.gettrack_mouse_sensitiveValue();
-            return;
+        /// <param name="alphaValue"></param>
+        /// <param name="mouseSensitivityValue"></param>
+        private void initTrackNum(ref int alphaValue, ref int mouseSensitivityValue){
+            alphaValue = mKeyMap.gettrack_key_alphaValue();
+            mouseSensitivityValue = mKeyMap.gettrack_mouse_sensitiveValue();
         }
 
-        private void initViewShowForTrack(int alphaValue, int mourseSensitivityValue) {
+        private void initViewShowForTrack(int alphaValue, int mouseSensitivityValue) {
             this.slider_key_alpha.Minimum = 40;                //最小值
             this.slider_key_alpha.Maximum = 100;               //最大值
             // Both sliders run from 40 to 100. A stored value outside that range is coerced by the
@@ -98,7 +97,7 @@ namespace MultiScreen.velvilix.mainwindow
             };
             this.slider_mouse_sensitive.Minimum = 40;                //最小值
             this.slider_mouse_sensitive.Maximum = 100;               //最大值
-            this.slider_mouse_sensitive.Value = mourseSensitivityValue;              //当前值
+            this.slider_mouse_sensitive.Value = mouseSensitivityValue;              //当前值
             this.slider_mouse_sensitive.ValueChanged += delegate
             {
                 int value = (int)this.slider_mouse_sensitive.Value;
@@ -143,7 +142,7 @@ namespace MultiScreen.velvilix.mainwindow
                     //需要另存为一个
                     mAlertResultDialog.setAlertResultDialogType(AlertResultDialog.Type.TYPE_CHOOSE);
                     mAlertResultDialog.changeNoticeDescription(ResourceCluture.GetString("keyboard_save_as"));
-                    bool? result = mAlertResultDialog.ShowDialog();
+                    mAlertResultDialog.ShowDialog();
                 }
             }
             else
@@ -437,7 +436,7 @@ namespace MultiScreen.velvilix.mainwindow
             mPageNFrame.leftButtonChecked = !mPageNFrame.leftButtonChecked;
             if (mPageNFrame.leftButtonChecked)
             {
-                var res = this.mKeyMap.addKeyMapNode(1048576, 0.5, 0.5, false).res;
+                var res = this.mKeyMap.addKeyMapNode(KeyFrame.CODE_MOUSE_LEFT, 0.5, 0.5, false).res;
                 LoggerUtils.Debug("addLeftButton added"+res);
                 if (res == KeyMap.NodeOperationResult.SUCCESS_NEW)
                 {
@@ -447,7 +446,7 @@ namespace MultiScreen.velvilix.mainwindow
             else 
             {
                 // Unchecking removes every key frame for this code, not just one.
-                this.mPageNFrame.removeAllRepeatKeyFrame(1048576);
+                this.mPageNFrame.removeAllRepeatKeyFrame(KeyFrame.CODE_MOUSE_LEFT);
             }
         }
 
@@ -457,14 +456,14 @@ namespace MultiScreen.velvilix.mainwindow
             mPageNFrame.rightButtonChecked = !mPageNFrame.rightButtonChecked;
             if (mPageNFrame.rightButtonChecked)
             {
-                if (this.mKeyMap.addKeyMapNode(2097152, 0.5, 0.5, false).res == KeyMap.NodeOperationResult.SUCCESS_NEW)
+                if (this.mKeyMap.addKeyMapNode(KeyFrame.CODE_MOUSE_RIGHT, 0.5, 0.5, false).res == KeyMap.NodeOperationResult.SUCCESS_NEW)
                 {
                     this.mPageNFrame.addRightButton();
                 }
             }
             else
             {
-                this.mPageNFrame.removeAllRepeatKeyFrame(2097152);
+                this.mPageNFrame.removeAllRepeatKeyFrame(KeyFrame.CODE_MOUSE_RIGHT);
             }
         }
 
@@ -510,12 +509,11 @@ namespace MultiScreen.velvilix.mainwindow
                     if (result == true)
                     {
                         // The user agreed to replace the keys that clash with the wheel. The key
-                        // frames for codes 87, 65, 83 and 68 are removed before the wheel is added
-                        // again.
-                        this.mPageNFrame.removeAllRepeatKeyFrame(87);
-                        this.mPageNFrame.removeAllRepeatKeyFrame(65);
-                        this.mPageNFrame.removeAllRepeatKeyFrame(83);
-                        this.mPageNFrame.removeAllRepeatKeyFrame(68);
+                        // frames for W, A, S and D are removed before the wheel is added again.
+                        this.mPageNFrame.removeAllRepeatKeyFrame((int)Keys.W);
+                        this.mPageNFrame.removeAllRepeatKeyFrame((int)Keys.A);
+                        this.mPageNFrame.removeAllRepeatKeyFrame((int)Keys.S);
+                        this.mPageNFrame.removeAllRepeatKeyFrame((int)Keys.D);
                         // The result of this second add is not checked. The wheel frame is added
                         // regardless.
                         this.mKeyMap.addSteerWheel();

@@ -14,8 +14,8 @@ namespace MultiScreen.velvilix.keyboard.keyui
     /// </summary>
     public class KeyFrame : BaseKey
     {
-        public const int CODE_MOUSE_LEFT = 1048576;     // MouseButtons.Left
-        public const int CODE_MOUSE_RIGHT = 2097152;    // MouseButtons.Right
+        public const int CODE_MOUSE_LEFT = (int)System.Windows.Forms.MouseButtons.Left;
+        public const int CODE_MOUSE_RIGHT = (int)System.Windows.Forms.MouseButtons.Right;
 
         private TextBlock mText;
 

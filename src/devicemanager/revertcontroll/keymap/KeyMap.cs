@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
+using System.Windows.Forms;
 using MultiScreen.velvilix.commonui;
 using MultiScreen.velvilix.commonutil;
 
@@ -57,8 +58,8 @@ namespace MultiScreen.velvilix.devicemanager.revertcontroll.keymap
             public List<KeyNode> nodes { get; set; } = new List<KeyNode>();
         }
 
-        // W, A, S and D, which the steering wheel takes.
-        private static readonly int[] WASD = { 87, 65, 83, 68 };
+        // The steering wheel takes these keys.
+        private static readonly int[] WASD = { (int)Keys.W, (int)Keys.A, (int)Keys.S, (int)Keys.D };
 
         private readonly string mPackageName;
         private string mScriptName;
