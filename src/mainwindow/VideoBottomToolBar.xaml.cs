@@ -1,4 +1,5 @@
 using MultiScreen.velvilix.commonutil;
+using MultiScreen.velvilix.distributebuswapper;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -79,11 +80,11 @@ namespace MultiScreen.velvilix.mainwindow
 
         public void resizeBottomToolBar(bool isVertical)
         {
-            // Portrait style is chosen only when the bar is vertical and the device type is 4; any
+            // Portrait style is chosen only when the bar is vertical and the device is a phone; any
             // other combination, including a vertical bar on another type, falls through to
             // landscape. mVideoContainer must not be null here, unlike in the click handlers.
-            if ((isVertical == true)
-                && (this.mVideoContainer.CONNECT_DEVICE_TYPE == 4))
+            if (isVertical
+                && (this.mVideoContainer.CONNECT_DEVICE_TYPE == (int)DistributeBusStruct.DeviceType.enumDSP_Phone))
             {
                 updateStyle(BottomBarStyle.style_mobile_portrait_normal_window);
             }
