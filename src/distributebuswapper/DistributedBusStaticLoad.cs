@@ -548,7 +548,7 @@ namespace MultiScreen.velvilix.distributebuswapper
         /// delegate alive applies.
         /// </summary>
         [DllImport(LIB_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int registerRdbExecResultStdError(DistributedBusDelegate.RdbExecResultStdError rdbStdOutResult);
+        public static extern int registerRdbExecResultStdError(DistributedBusDelegate.RdbExecResultStdError rdbStdErrorResult);
     #endregion
         #region Misc
         /// <summary>
