@@ -121,15 +121,12 @@ namespace MultiScreen.velvilix.distributebuswapper
                 // export is called.
                 IntPtr r = LoadLibraryEx(lpFileName, IntPtr.Zero, 0);
 
-                // The marshaller saves this call's own error code, and only a null handle counts
-                // as a failed load, so an error left by an earlier call does not turn a success
-                // into IntPtr.Zero.
+                // The marshaller saves this call's own error code; a failed load returns the
+                // null handle itself.
                 int err = Marshal.GetLastWin32Error();
                 // Logs the handle and error code on every load attempt, whether it succeeds or
                 // fails.
                 velvilix.commonutil.LoggerUtils.Info($"LoadSDK Result:{r}, ErrorCode: {err}");
-                if (r == IntPtr.Zero)
-                    return IntPtr.Zero;
                 return r;
             }
             else
